@@ -65,6 +65,7 @@ public static class Escenas
         var navigationManager = Script<_NavigationManager>(new GameObject("_NavigationManager"));
         var teclado = Script<Keyboard_Navigation>(new GameObject("Keyboard_Navigation"), false);
         Script<NavegacionBarrido>(new GameObject("NavegacionBarrido"), false);
+        Script<SiguienteBtn>(new GameObject("SiguienteBtn"));
 
         string[] cortos = { "SupIzq", "SupDer", "InfIzq", "InfDer" };
         string[] arribaAbajo = { "ArribaIzquierda", "ArribaDerecha", "AbajoIzquierda", "AbajoDerecha" };
