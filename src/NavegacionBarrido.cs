@@ -462,6 +462,7 @@ public class NavegacionBarrido : MonoBehaviour
 
             case 16:
                 worldManager.ScriptPalabras4.playSoundExploracionSupIzq();
+                worldManager.ScriptPalabras4.respuestaUsuario = worldManager.ScriptPalabras4.random1;
 
                 break;
 
@@ -475,12 +476,14 @@ public class NavegacionBarrido : MonoBehaviour
 
             case 19:
                 worldManager.ScriptTiempo3.playSoundExploracionSupIzq();
+                worldManager.ScriptTiempo3.respuestaUsuario = 0;
                 break;
 
             case 20:
                 // On screen 20 each quadrant requests a melody note, 1 to 4, instead of a spoken
                 // hint.
                 worldManager.ScriptTiempo4.getNotasMelodia1();
+                worldManager.ScriptTiempo4.respuestaUsuario = 0;
                 break;
         }
     }
@@ -597,6 +600,7 @@ public class NavegacionBarrido : MonoBehaviour
             case 16:
 
                 worldManager.ScriptPalabras4.playSoundExploracionSupDer();
+                worldManager.ScriptPalabras4.respuestaUsuario = worldManager.ScriptPalabras4.random2;
 
                 break;
 
@@ -610,10 +614,12 @@ public class NavegacionBarrido : MonoBehaviour
 
             case 19:
                 worldManager.ScriptTiempo3.playSoundExploracionSupDer();
+                worldManager.ScriptTiempo3.respuestaUsuario = 1;
                 break;
 
             case 20:
                 worldManager.ScriptTiempo4.getNotasMelodia2();
+                worldManager.ScriptTiempo4.respuestaUsuario = 1;
                 break;
         }
     }
@@ -729,6 +735,7 @@ public class NavegacionBarrido : MonoBehaviour
 
             case 16:
                 worldManager.ScriptPalabras4.playSoundExploracionInfIzq();
+                worldManager.ScriptPalabras4.respuestaUsuario = worldManager.ScriptPalabras4.random3;
 
                 break;
 
@@ -742,10 +749,12 @@ public class NavegacionBarrido : MonoBehaviour
 
             case 19:
                 worldManager.ScriptTiempo3.playSoundExploracionInfIzq();
+                worldManager.ScriptTiempo3.respuestaUsuario = 2;
                 break;
 
             case 20:
                 worldManager.ScriptTiempo4.getNotasMelodia3();
+                worldManager.ScriptTiempo4.respuestaUsuario = 2;
                 break;
         }
     }
@@ -827,8 +836,7 @@ public class NavegacionBarrido : MonoBehaviour
                 break;
 
             case 10:
-                // Screen 10 plays the bottom-left sound for this quadrant as well.
-                worldManager.ScriptEspacio2.playSoundExploracionInfIzq(); //no existe inf der
+                worldManager.ScriptEspacio2.playSoundExploracionInfDer();
                 break;
 
             case 11:
@@ -860,6 +868,7 @@ public class NavegacionBarrido : MonoBehaviour
             case 16:
 
                 worldManager.ScriptPalabras4.playSoundExploracionInfDer();
+                worldManager.ScriptPalabras4.respuestaUsuario = worldManager.ScriptPalabras4.random4;
 
                 break;
 
@@ -874,10 +883,12 @@ public class NavegacionBarrido : MonoBehaviour
 
             case 19:
                 worldManager.ScriptTiempo3.playSoundExploracionInfDer();
+                worldManager.ScriptTiempo3.respuestaUsuario = 3;
                 break;
 
             case 20:
                 worldManager.ScriptTiempo4.getNotasMelodia4();
+                worldManager.ScriptTiempo4.respuestaUsuario = 3;
                 break;
         }
     }
