@@ -61,6 +61,7 @@ public class _ActividadMuchoPoco : MonoBehaviour
 
     void OnEnable() //Aqui se escuchan los eventos de click de los botones
     {
+        Preguntando = false;
         getRandomNumbers();
         actualizarPantalla();
 
@@ -74,7 +75,6 @@ public class _ActividadMuchoPoco : MonoBehaviour
         worldManager.BotonInferiorIzquierda.onClick.AddListener(actualizarPantalla);
         worldManager.BotonInferiorDerecha.onClick.AddListener(actualizarPantalla);
 
-        Preguntando = false;
         intentos = 3;
     }
     

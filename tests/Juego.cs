@@ -21,6 +21,36 @@ static class Juego
         return Script<WorldManager>("WorldManager");
     }
 
+    public static readonly string Desbloqueo = $"wait {Escenas.LargoClip + 1.1f}";
+
+    /// <summary>From the world menu, enters world `mundo` and its activity `actividad` (corners
+    /// 0-3), and waits for the activity's first unlock.</summary>
+    public static dynamic EntrarActividad(int mundo, int actividad, int semilla = 1)
+    {
+        var worldManager = EntrarAlJuego(semilla);
+        Hacer($"click {Escenas.Esquinas[mundo]}", Desbloqueo, $"click {Escenas.Esquinas[actividad]}", "wait 6");
+        return Escenas.Actividades(worldManager).Single(a => a.enabled);
+    }
+
+    /// <summary>Clicks through the exploration rounds until the activity asks its question, then
+    /// waits for the buttons to come back.</summary>
+    public static void HastaLaPregunta(dynamic actividad, string espera = "wait 6")
+    {
+        for (int i = 0; i < 12 && !actividad.Preguntando; i++) Hacer("click SuperiorIzquierda", espera);
+        Assert.True(actividad.Preguntando);
+        Hacer("wait 8");
+    }
+
+    /// <summary>Hovers and clicks the corner whose picture is (or is not) the right answer, as
+    /// random1-random4 lay them out.</summary>
+    public static string Responder(dynamic actividad, bool bien)
+    {
+        int[] valores = { actividad.random1, actividad.random2, actividad.random3, actividad.random4 };
+        int correcta = actividad.respuestaCorrecta;
+        int esquina = bien ? System.Array.IndexOf(valores, correcta) : System.Array.FindIndex(valores, v => v != correcta);
+        return Hacer($"hover {Escenas.Esquinas[esquina]}", $"click {Escenas.Esquinas[esquina]}");
+    }
+
     public static T Script<T>(string objeto) => GameObject.Find(objeto).GetComponent<T>();
 
     /// <summary>The clips started, in order.</summary>

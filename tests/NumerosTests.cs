@@ -1,0 +1,88 @@
+using Xunit;
+
+public class NumerosTests
+{
+    /// <summary>A wrong answer costs a try with a retry clip; a right one praises and goes back to
+    /// exploring.</summary>
+    static void ResponderMalYBien(dynamic actividad)
+    {
+        int intentos = actividad.intentos;
+        var salida = Juego.Responder(actividad, false);
+        Assert.Contains("log Incorrecto", salida);
+        Assert.Contains("audiosIncorrecto[", string.Join(",", Juego.Sonidos(salida)));
+        Assert.Equal(intentos - 1, (int)actividad.intentos);
+        Assert.True(actividad.Preguntando);
+
+        Juego.Hacer("wait 5");
+        salida = Juego.Responder(actividad, true);
+        Assert.Contains("log Correcto", salida);
+        Assert.Contains("audiosCorrecto[", string.Join(",", Juego.Sonidos(salida)));
+        Assert.False(actividad.Preguntando);
+        Assert.Contains("log Exploracion", Juego.Hacer("wait 4"));
+        Juego.SinErrores(salida);
+    }
+
+    [Fact]
+    public void ConozcamosLosNumerosExploresAsksAndJudges()
+    {
+        var actividad = Juego.EntrarActividad(0, 0);
+        var salida = Juego.Hacer("hover SuperiorDerecha");
+        Assert.Equal(new[] { $"_ActividadConozcamosLosNumeros.audiosNumeros[{actividad.random2}]" }, Juego.Sonidos(salida));
+        Juego.HastaLaPregunta(actividad);
+        ResponderMalYBien(actividad);
+    }
+
+    [Fact]
+    public void ChicoGrandeExploresAsksAndJudges()
+    {
+        var actividad = Juego.EntrarActividad(0, 1);
+        var salida = Juego.Hacer("hover InferiorIzquierda");
+        Assert.Contains("_ActividadChicoGrande.", Juego.Sonidos(salida)[0]);
+        Juego.HastaLaPregunta(actividad);
+        ResponderMalYBien(actividad);
+    }
+
+    [Fact]
+    public void MuchoPocoExploresAsksAndJudges()
+    {
+        var actividad = Juego.EntrarActividad(0, 2);
+        var salida = Juego.Hacer("hover InferiorDerecha");
+        Assert.Contains("_ActividadMuchoPoco.", Juego.Sonidos(salida)[0]);
+        Juego.HastaLaPregunta(actividad);
+        ResponderMalYBien(actividad);
+    }
+
+    [Fact]
+    public void MuchoPocoReenteredMidQuestionAsksAgainInsteadOfJudging()
+    {
+        var actividad = Juego.EntrarActividad(0, 2);
+        Juego.HastaLaPregunta(actividad);
+        Juego.Hacer("click BackBtn", Juego.Desbloqueo);
+        var salida = Juego.Hacer("click InferiorIzquierda");
+        Assert.DoesNotContain("log Preguntando true", salida);
+        Assert.DoesNotContain("Incorrecto", salida);
+        Assert.Contains("_ActividadMuchoPoco.audiosInstruccionesPreguntas[", string.Join(",", Juego.Sonidos(salida)));
+        Assert.Equal(3, (int)actividad.intentos);
+    }
+
+    [Fact]
+    public void MasChicoMasGrandeAsksAtOnceAndJudges()
+    {
+        var actividad = Juego.EntrarActividad(0, 3);
+        var salida = Juego.Hacer("hover SuperiorIzquierda");
+        Assert.Contains("_ActividadMasChicoMasGrande.", Juego.Sonidos(salida)[0]);
+
+        salida = Juego.Responder(actividad, false);
+        Assert.Contains("log Incorrecto", salida);
+        Assert.Equal(2, (int)actividad.intentos);
+
+        Juego.Hacer("wait 5");
+        salida = Juego.Responder(actividad, true);
+        Assert.Contains("log Correcto", salida);
+        Assert.Contains("_ActividadMasChicoMasGrande.audiosCorrecto[", string.Join(",", Juego.Sonidos(salida)));
+        Assert.Equal(3, (int)actividad.intentos);
+        salida = Juego.Hacer("wait 3");
+        Assert.Contains("WorldManager.AudiosIntroActividadesNumeros[", string.Join(",", Juego.Sonidos(salida)));
+        Juego.SinErrores(salida);
+    }
+}
