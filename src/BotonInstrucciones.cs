@@ -518,10 +518,8 @@ public class BotonInstrucciones : MonoBehaviour
                 // play back to back on separate sources. With a 3 s intro the title starts at 3 s.
                 worldManager.ScriptPalabras3.titulosCuentos[worldManager.ScriptPalabras3.random1].PlayDelayed(worldManager.AudiosIntroActividadPalabras[indiceIntro].clip.length);
 
-                // The re-enable delay adds AudiosIntroActividadesEspacio[1]'s length, not the
-                // story title's, to the intro's length plus one second; the title's own length
-                // does not enter the wait.
-                tareas.Nueva(worldManager.AudiosIntroActividadesEspacio[1].clip.length + 1 + worldManager.AudiosIntroActividadPalabras[indiceIntro].clip.length, worldManager.setBotonesActive);
+                // The buttons come back one second after the title, which follows the intro.
+                tareas.Nueva(worldManager.ScriptPalabras3.titulosCuentos[worldManager.ScriptPalabras3.random1].clip.length + 1 + worldManager.AudiosIntroActividadPalabras[indiceIntro].clip.length, worldManager.setBotonesActive);
                 break;
 
             case 16:

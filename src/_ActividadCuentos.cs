@@ -99,10 +99,8 @@ public class _ActividadCuentos : MonoBehaviour
         // at the title so a hover stops the title, but the intro keeps playing because it is no
         // longer the tracked audio.
         titulosCuentos[random1].PlayDelayed(audioIntro.clip.length);
-        // The delay before worldManager.setBotonesActive runs is taken from another activity's
-        // intro clip plus one second plus this intro's length, not from the title length, so
-        // buttons may activate before or after the title finishes.
-        tareas.Nueva(worldManager.AudiosIntroActividadesEspacio[1].clip.length + 1 + audioIntro.clip.length, worldManager.setBotonesActive);
+        // Buttons come back one second after the title, which starts when the intro ends.
+        tareas.Nueva(titulosCuentos[random1].clip.length + 1 + audioIntro.clip.length, worldManager.setBotonesActive);
         // Sprites are indexed by the same random1 as the audio arrays, so image, narration and
         // effect for one story must share an index.
         BotonArribaIzquierda.GetComponent<Image>().sprite = imagenesArribaIzquierda[random1];

@@ -824,10 +824,8 @@ public class _ActividadQueRuidoHace : MonoBehaviour
             intentos--;
             tareas.Nueva(audiosIncorrecto[UnityEngine.Random.Range(0, 3)].clip.length + 1, worldManager.setBotonesActive);
         }
-        // This check runs after the branch above has decremented intentos. The third wrong answer
-        // therefore takes both branches: 1 goes to 0, and then the failure clip replaces the retry
-        // clip.
-        if(respuestaCorrecta != respuestaUsuario && intentos <= 0)
+        // Out of tries: the failure clip plays and the question ends.
+        else if(respuestaCorrecta != respuestaUsuario && intentos <= 0)
         {
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();

@@ -136,11 +136,10 @@ public class _ActividadesCategorias : MonoBehaviour
         imagenInferiorIzquierda.enabled = false;
 
         getCategoria();
-        // This first refresh runs before Preguntando and intentos are reset below, so it uses
-        // whatever values the component held when it was enabled.
+        Preguntando = false;
+        // This first refresh runs before intentos is reset below.
         actualizarPantalla();
        
-        Preguntando = false;
 
 
         // Every tap on any of the four world buttons advances the activity: a new exploration
@@ -763,23 +762,23 @@ public class _ActividadesCategorias : MonoBehaviour
                 // The spoken name of the odd item is scheduled after a delay equal to the
                 // instruction clip's length, so it follows the instruction instead of cutting it
                 // off.
-                tareas.Nueva(audiosInstruccionesPreguntas[categoriaPregunta].clip.length, sonidoPregunta);
+                tareas.Nueva(audiosInstruccionesPreguntas[Categoria].clip.length, sonidoPregunta);
 
                 break;
             case 1:
                 respuestaCorrecta = random2;
                 changeImgPreguntaSupDer();
-                tareas.Nueva(audiosInstruccionesPreguntas[categoriaPregunta].clip.length, sonidoPregunta);
+                tareas.Nueva(audiosInstruccionesPreguntas[Categoria].clip.length, sonidoPregunta);
                 break;
             case 2:
                 respuestaCorrecta = random3;
                 changeImgPreguntaInfIzq();
-                tareas.Nueva(audiosInstruccionesPreguntas[categoriaPregunta].clip.length, sonidoPregunta);
+                tareas.Nueva(audiosInstruccionesPreguntas[Categoria].clip.length, sonidoPregunta);
                 break;
             case 3:
                 respuestaCorrecta = random4;
                 changeImgPreguntaInfDer();
-                tareas.Nueva(audiosInstruccionesPreguntas[categoriaPregunta].clip.length, sonidoPregunta);
+                tareas.Nueva(audiosInstruccionesPreguntas[Categoria].clip.length, sonidoPregunta);
                 break;
            
         }

@@ -51,6 +51,41 @@ static class Juego
         return Hacer($"hover {Escenas.Esquinas[esquina]}", $"click {Escenas.Esquinas[esquina]}");
     }
 
+    /// <summary>A wrong answer costs a try with a retry clip; a right one praises and goes back to
+    /// exploring.</summary>
+    public static void ResponderMalYBien(dynamic actividad)
+    {
+        int intentos = actividad.intentos;
+        var salida = Responder(actividad, false);
+        Assert.Contains("log Incorrecto", salida);
+        Assert.Contains("audiosIncorrecto[", string.Join(",", Sonidos(salida)));
+        Assert.Equal(intentos - 1, (int)actividad.intentos);
+        Assert.True(actividad.Preguntando);
+
+        Hacer("wait 5");
+        salida = Responder(actividad, true);
+        Assert.Contains("log Correcto", salida);
+        Assert.Contains("audiosCorrecto[", string.Join(",", Sonidos(salida)));
+        Assert.False(actividad.Preguntando);
+        Assert.Contains("log Exploracion", Hacer("wait 4"));
+        SinErrores(salida);
+    }
+
+    /// <summary>Gives every clip of the array the length chosen for its index.</summary>
+    public static void Largos(AudioSource[] audios, System.Func<int, float> largo)
+    {
+        for (int i = 0; i < audios.Length; i++)
+            audios[i].clip = AudioClip.Create(audios[i].clip.name, (int)(largo(i) * 44100), 1, 44100, false);
+    }
+
+    /// <summary>Runs frame by frame until the game prints a line that starts so; returns the time.</summary>
+    public static float Cuando(string linea, float maximo = 20)
+    {
+        for (float fin = Time.time + maximo; Time.time < fin;)
+            if (Hacer("wait 0.03").Contains(linea)) return Time.time;
+        return float.NaN;
+    }
+
     public static T Script<T>(string objeto) => GameObject.Find(objeto).GetComponent<T>();
 
     /// <summary>The clips started, in order.</summary>

@@ -2,26 +2,6 @@ using Xunit;
 
 public class NumerosTests
 {
-    /// <summary>A wrong answer costs a try with a retry clip; a right one praises and goes back to
-    /// exploring.</summary>
-    static void ResponderMalYBien(dynamic actividad)
-    {
-        int intentos = actividad.intentos;
-        var salida = Juego.Responder(actividad, false);
-        Assert.Contains("log Incorrecto", salida);
-        Assert.Contains("audiosIncorrecto[", string.Join(",", Juego.Sonidos(salida)));
-        Assert.Equal(intentos - 1, (int)actividad.intentos);
-        Assert.True(actividad.Preguntando);
-
-        Juego.Hacer("wait 5");
-        salida = Juego.Responder(actividad, true);
-        Assert.Contains("log Correcto", salida);
-        Assert.Contains("audiosCorrecto[", string.Join(",", Juego.Sonidos(salida)));
-        Assert.False(actividad.Preguntando);
-        Assert.Contains("log Exploracion", Juego.Hacer("wait 4"));
-        Juego.SinErrores(salida);
-    }
-
     [Fact]
     public void ConozcamosLosNumerosExploresAsksAndJudges()
     {
@@ -29,7 +9,7 @@ public class NumerosTests
         var salida = Juego.Hacer("hover SuperiorDerecha");
         Assert.Equal(new[] { $"_ActividadConozcamosLosNumeros.audiosNumeros[{actividad.random2}]" }, Juego.Sonidos(salida));
         Juego.HastaLaPregunta(actividad);
-        ResponderMalYBien(actividad);
+        Juego.ResponderMalYBien(actividad);
     }
 
     [Fact]
@@ -39,7 +19,7 @@ public class NumerosTests
         var salida = Juego.Hacer("hover InferiorIzquierda");
         Assert.Contains("_ActividadChicoGrande.", Juego.Sonidos(salida)[0]);
         Juego.HastaLaPregunta(actividad);
-        ResponderMalYBien(actividad);
+        Juego.ResponderMalYBien(actividad);
     }
 
     [Fact]
@@ -49,7 +29,7 @@ public class NumerosTests
         var salida = Juego.Hacer("hover InferiorDerecha");
         Assert.Contains("_ActividadMuchoPoco.", Juego.Sonidos(salida)[0]);
         Juego.HastaLaPregunta(actividad);
-        ResponderMalYBien(actividad);
+        Juego.ResponderMalYBien(actividad);
     }
 
     [Fact]

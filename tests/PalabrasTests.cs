@@ -1,0 +1,93 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class PalabrasTests
+{
+    [Fact]
+    public void QueRuidoHaceJudgesAndItsLastTryPlaysOnlyTheGiveUpClip()
+    {
+        var actividad = Juego.EntrarActividad(2, 0);
+        var salida = Juego.Hacer("hover SuperiorIzquierda");
+        Assert.Contains("_ActividadQueRuidoHace.", Juego.Sonidos(salida)[0]);
+        Juego.HastaLaPregunta(actividad);
+        Juego.ResponderMalYBien(actividad);
+
+        Juego.HastaLaPregunta(actividad);
+        for (int intento = 3; intento > 0; intento--)
+        {
+            salida = Juego.Responder(actividad, false);
+            Assert.Equal(intento - 1, (int)actividad.intentos);
+            Assert.Single(Juego.Sonidos(salida).Where(s => s.Contains("audiosIncorrecto[")));
+            Assert.Single(tareas.listaTareas);
+            Juego.Hacer("wait 5");
+        }
+        salida = Juego.Responder(actividad, false);
+        Assert.Equal(new[] { "_ActividadQueRuidoHace.audiosIncorrecto[0]" }, Juego.Sonidos(salida).Where(s => s.Contains("audiosIncorrecto[")));
+        Assert.False(actividad.Preguntando);
+        Assert.Contains("log Exploracion", Juego.Hacer("wait 4"));
+    }
+
+    [Fact]
+    public void ComoSeLlamaExploresAsksAndJudges()
+    {
+        var actividad = Juego.EntrarActividad(2, 1);
+        var salida = Juego.Hacer("hover InferiorDerecha");
+        Assert.Contains("_ActividadComoSeLlama.", Juego.Sonidos(salida)[0]);
+        Juego.HastaLaPregunta(actividad);
+        Juego.ResponderMalYBien(actividad);
+    }
+
+    [Fact]
+    public void CuentosTellsEachPictureAndAClickStartsANewStoryUnlockedAfterItsTitle()
+    {
+        var actividad = Juego.EntrarActividad(2, 2);
+        var salida = Juego.Hacer("hover SuperiorDerecha", $"wait {Escenas.LargoClip + 0.1f}");
+        Assert.Equal(new[] { $"_ActividadCuentos.audiosArribaDerecha[{actividad.random1}]", $"_ActividadCuentos.SFXArribaDerecha[{actividad.random1}]" }, Juego.Sonidos(salida));
+
+        Juego.Largos(actividad.titulosCuentos, (System.Func<int, float>)(i => 5f));
+        salida = Juego.Hacer("click SuperiorIzquierda");
+        Assert.StartsWith("WorldManager.AudiosIntroActividadPalabras[", Juego.Sonidos(salida).Single());
+        var clic = Time.time;
+        Assert.Equal(Escenas.LargoClip, Juego.Cuando($"play _ActividadCuentos.titulosCuentos[{actividad.random1}]") - clic, 1);
+
+        var desbloqueo = clic + Escenas.LargoClip + 5 + 1;
+        Assert.Empty(Juego.Sonidos(Juego.Hacer($"wait {desbloqueo - 0.3f - Time.time}", "hover InferiorIzquierda")));
+        Assert.NotEmpty(Juego.Sonidos(Juego.Hacer("wait 0.4", "hover InferiorIzquierda")));
+
+        Juego.Hacer("wait 3", "click InstruccionesBtn");
+        var instrucciones = Time.time;
+        Assert.Equal(Escenas.LargoClip + 5 + 1, Juego.Cuando("log !!!!") - instrucciones, 1);
+    }
+
+    [Fact]
+    public void CategoriasNamesTheOddPictureAfterTheInstructionThatPlaysAndJudges()
+    {
+        var actividad = Juego.EntrarActividad(2, 3);
+        var salida = Juego.Hacer("hover SuperiorIzquierda");
+        Assert.Contains("_ActividadesCategorias.", Juego.Sonidos(salida)[0]);
+
+        Juego.Largos(actividad.audiosInstruccionesPreguntas, (System.Func<int, float>)(i => 1 + i));
+        for (int i = 0; i < 12 && !actividad.Preguntando; i++) salida = Juego.Hacer("wait 6", "click SuperiorIzquierda");
+        int categoria = actividad.Categoria;
+        Assert.Contains($"_ActividadesCategorias.audiosInstruccionesPreguntas[{categoria}]", Juego.Sonidos(salida));
+        var inicio = Time.time;
+        var nombre = Juego.Cuando("play _ActividadesCategorias.audiosImagenes");
+        Assert.Equal(1 + categoria, nombre - inicio, 1);
+
+        Juego.Hacer("wait 4");
+        Juego.ResponderMalYBien(actividad);
+    }
+
+    [Fact]
+    public void CategoriasReenteredMidQuestionShowsANewScreenInsteadOfJudging()
+    {
+        var actividad = Juego.EntrarActividad(2, 3);
+        Juego.HastaLaPregunta(actividad);
+        Juego.Hacer("click BackBtn", Juego.Desbloqueo);
+        var salida = Juego.Hacer("click InferiorDerecha");
+        Assert.DoesNotContain("log Preguntando true", salida);
+        Assert.DoesNotContain("Incorrecto", salida);
+        Assert.Equal(3, (int)actividad.intentos);
+    }
+}
