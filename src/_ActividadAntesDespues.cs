@@ -58,11 +58,11 @@ public class _ActividadAntesDespues : MonoBehaviour
         imagenInferiorDerecha.enabled = false;
         imagenInferiorIzquierda.enabled = false;
 
+        Preguntando = false;
         getRandomNumbers();
         // Three wrong answers are allowed per question; a correct answer sets this to zero, and
         // each new exploration round restores it to three.
         intentos = 3;
-        Preguntando = false;
 
         worldManager.BotonSuperiorIzquierda.onClick.AddListener(actualizarPantalla);
         worldManager.BotonSuperiorDerecha.onClick.AddListener(actualizarPantalla);
@@ -229,7 +229,7 @@ public class _ActividadAntesDespues : MonoBehaviour
         if(PreguntaAD == 0)
         {
             audiosInstruccionesPreguntasAntes[random1].Play();
-            CanalAudioHover.currentAudio = audiosPreguntasAntes[random1];
+            CanalAudioHover.currentAudio = audiosPreguntasMedio[random1];
             audiosPreguntasMedio[random1].PlayDelayed(audiosInstruccionesPreguntasAntes[random1].clip.length);
             tareas.Nueva(audiosInstruccionesPreguntasAntes[random1].clip.length+audiosPreguntasMedio[random1].clip.length+1.5f, worldManager.setBotonesActive);
             

@@ -166,12 +166,12 @@ public class _ActividadDiasSemana : MonoBehaviour
         imagenInferiorDerecha.enabled = false;
         imagenInferiorIzquierda.enabled = false;
 
+        Preguntando = false;
         // Must run after the image setup. It picks the picture set and immediately shows the first
-        // exploration screen, using the current values of numeroActualizaciones and Preguntando.
+        // exploration screen, using the current value of numeroActualizaciones.
         getRandomNumber();
 
         intentos = 3;
-        Preguntando = false;
 
         // The four world buttons all route to actualizarPantalla. That method decides between
         // advancing exploration and grading an answer.

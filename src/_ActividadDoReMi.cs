@@ -378,7 +378,7 @@ public class _ActividadDoReMi : MonoBehaviour
 
                 AudiosNotas[2].Play();
 
-                tareas.Nueva(AudiosNotas[0].clip.length, getNotasMelodia1parte3);
+                tareas.Nueva(AudiosNotas[2].clip.length, getNotasMelodia1parte3);
                 break;
             case 3:
                 CanalAudioHover.currentAudio.Stop();
@@ -724,7 +724,7 @@ public class _ActividadDoReMi : MonoBehaviour
 
                 AudiosNotas[3].Play();
 
-                tareas.Nueva(AudiosNotas[4].clip.length + 1, worldManager.setBotonesActive);
+                tareas.Nueva(AudiosNotas[3].clip.length + 1, worldManager.setBotonesActive);
                 break;
         }
     }

@@ -35,7 +35,7 @@ public class NavegacionMenusTests
         Assert.Contains("WorldManager.AudiosIntroActividadesTiempo[3]", Juego.Sonidos(salida));
         Juego.SinErrores(salida);
 
-        Assert.Empty(Juego.Sonidos(Juego.Hacer("click SuperiorIzquierda")).Where(s => s.StartsWith("WorldManager.AudiosIntro")));
+        Assert.DoesNotContain(Juego.Sonidos(Juego.Hacer("click SuperiorIzquierda")), s => s.StartsWith("WorldManager.AudiosIntro"));
         Assert.Equal(19, worldManager.currentScreen);
     }
 

@@ -18,7 +18,7 @@ public class PalabrasTests
         {
             salida = Juego.Responder(actividad, false);
             Assert.Equal(intento - 1, (int)actividad.intentos);
-            Assert.Single(Juego.Sonidos(salida).Where(s => s.Contains("audiosIncorrecto[")));
+            Assert.Single(Juego.Sonidos(salida), s => s.Contains("audiosIncorrecto["));
             Assert.Single(tareas.listaTareas);
             Juego.Hacer("wait 5");
         }
