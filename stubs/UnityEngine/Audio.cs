@@ -19,8 +19,8 @@ namespace UnityEngine
         bool sonando;
         float inicio;
 
-        /// <summary>True from Play (or PlayDelayed) until the clip's length has run, or Stop.</summary>
-        public bool isPlaying => sonando && clip != null && Time.time < inicio + clip.length;
+        /// <summary>True while the clip runs: from its start until its length has run, or Stop.</summary>
+        public bool isPlaying => sonando && clip != null && Time.time >= inicio && Time.time < inicio + clip.length;
 
         public void Play() => PlayDelayed(0);
 
