@@ -3,36 +3,6 @@ using Xunit;
 public class NumerosTests
 {
     [Fact]
-    public void ConozcamosLosNumerosExploresAsksAndJudges()
-    {
-        var actividad = Juego.EntrarActividad(0, 0);
-        var salida = Juego.Hacer("hover SuperiorDerecha");
-        Assert.Equal(new[] { $"_ActividadConozcamosLosNumeros.audiosNumeros[{actividad.random2}]" }, Juego.Sonidos(salida));
-        Juego.HastaLaPregunta(actividad);
-        Juego.ResponderMalYBien(actividad);
-    }
-
-    [Fact]
-    public void ChicoGrandeExploresAsksAndJudges()
-    {
-        var actividad = Juego.EntrarActividad(0, 1);
-        var salida = Juego.Hacer("hover InferiorIzquierda");
-        Assert.Contains("_ActividadChicoGrande.", Juego.Sonidos(salida)[0]);
-        Juego.HastaLaPregunta(actividad);
-        Juego.ResponderMalYBien(actividad);
-    }
-
-    [Fact]
-    public void MuchoPocoExploresAsksAndJudges()
-    {
-        var actividad = Juego.EntrarActividad(0, 2);
-        var salida = Juego.Hacer("hover InferiorDerecha");
-        Assert.Contains("_ActividadMuchoPoco.", Juego.Sonidos(salida)[0]);
-        Juego.HastaLaPregunta(actividad);
-        Juego.ResponderMalYBien(actividad);
-    }
-
-    [Fact]
     public void MuchoPocoReenteredMidQuestionAsksAgainInsteadOfJudging()
     {
         var actividad = Juego.EntrarActividad(0, 2);

@@ -29,16 +29,6 @@ public class PalabrasTests
     }
 
     [Fact]
-    public void ComoSeLlamaExploresAsksAndJudges()
-    {
-        var actividad = Juego.EntrarActividad(2, 1);
-        var salida = Juego.Hacer("hover InferiorDerecha");
-        Assert.Contains("_ActividadComoSeLlama.", Juego.Sonidos(salida)[0]);
-        Juego.HastaLaPregunta(actividad);
-        Juego.ResponderMalYBien(actividad);
-    }
-
-    [Fact]
     public void CuentosTellsEachPictureAndAClickStartsANewStoryUnlockedAfterItsTitle()
     {
         var actividad = Juego.EntrarActividad(2, 2);

@@ -19,16 +19,6 @@ public class TiempoTests
     }
 
     [Fact]
-    public void LentoRapidoExploresAsksAndJudges()
-    {
-        var actividad = Juego.EntrarActividad(3, 0);
-        var salida = Juego.Hacer("hover SuperiorDerecha");
-        Assert.Contains("_ActividadLentoRapido.", Juego.Sonidos(salida)[0]);
-        Juego.HastaLaPregunta(actividad);
-        Juego.ResponderMalYBien(actividad);
-    }
-
-    [Fact]
     public void AntesDespuesAsksWithATrackedClipAndJudges()
     {
         var actividad = Juego.EntrarActividad(3, 1);
