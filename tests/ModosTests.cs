@@ -51,14 +51,14 @@ public class ModosTests
     public void KeyboardSelectsAndSpeaksACornerAndReturnPressesIt()
     {
         var worldManager = Juego.EntrarAlJuego();
-        var salida = Juego.Hacer("key Alpha7", "wait 0.03", "key J");
+        Juego.Hacer("key Alpha7", "wait 0.03", "key Alpha1");
+        Assert.Equal("AyudaBtn", EventSystem.current.currentSelectedGameObject.name);
+        var salida = Juego.Hacer("key J");
         Assert.Equal("SuperiorDerecha", EventSystem.current.currentSelectedGameObject.name);
         Assert.Equal(new[] { "WorldManager.AudiosHoverMundos[1]" }, Juego.Sonidos(salida));
 
-        Juego.Hacer("key Alpha1");
-        Assert.Equal("AyudaBtn", EventSystem.current.currentSelectedGameObject.name);
-        Juego.Hacer("key V", "key Return");
-        Assert.Equal(3, worldManager.currentScreen);
+        Juego.Hacer("key Return");
+        Assert.Equal(2, worldManager.currentScreen);
     }
 
     [Fact]
