@@ -3,19 +3,6 @@ using Xunit;
 public class NumerosTests
 {
     [Fact]
-    public void MuchoPocoReenteredMidQuestionAsksAgainInsteadOfJudging()
-    {
-        var actividad = Juego.EntrarActividad(0, 2);
-        Juego.HastaLaPregunta(actividad);
-        Juego.Hacer("click BackBtn", Juego.Desbloqueo);
-        var salida = Juego.Hacer("click InferiorIzquierda");
-        Assert.DoesNotContain("log Preguntando true", salida);
-        Assert.DoesNotContain("Incorrecto", salida);
-        Assert.Contains("_ActividadMuchoPoco.audiosInstruccionesPreguntas[", string.Join(",", Juego.Sonidos(salida)));
-        Assert.Equal(3, (int)actividad.intentos);
-    }
-
-    [Fact]
     public void MasChicoMasGrandeAsksAtOnceAndJudges()
     {
         var actividad = Juego.EntrarActividad(0, 3);

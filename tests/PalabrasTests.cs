@@ -68,16 +68,4 @@ public class PalabrasTests
         Juego.Hacer("wait 4");
         Juego.ResponderMalYBien(actividad);
     }
-
-    [Fact]
-    public void CategoriasReenteredMidQuestionShowsANewScreenInsteadOfJudging()
-    {
-        var actividad = Juego.EntrarActividad(2, 3);
-        Juego.HastaLaPregunta(actividad);
-        Juego.Hacer("click BackBtn", Juego.Desbloqueo);
-        var salida = Juego.Hacer("click InferiorDerecha");
-        Assert.DoesNotContain("log Preguntando true", salida);
-        Assert.DoesNotContain("Incorrecto", salida);
-        Assert.Equal(3, (int)actividad.intentos);
-    }
 }

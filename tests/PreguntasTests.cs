@@ -17,4 +17,22 @@ public class PreguntasTests
         Juego.HastaLaPregunta(script);
         Juego.ResponderMalYBien(script);
     }
+
+    [Theory]
+    [InlineData(0, 2)] // MuchoPoco
+    [InlineData(2, 3)] // Categorias
+    [InlineData(3, 1)] // AntesDespues
+    [InlineData(3, 2)] // DiasSemana
+    public void ActivityReenteredMidQuestionAsksAgainInsteadOfJudging(int mundo, int actividad)
+    {
+        var script = Juego.EntrarActividad(mundo, actividad);
+        Juego.HastaLaPregunta(script);
+        Juego.Hacer("click BackBtn", Juego.Desbloqueo);
+        var salida = Juego.Hacer($"click {Escenas.Esquinas[actividad]}");
+        Assert.DoesNotContain("log Preguntando true", salida);
+        Assert.DoesNotContain("Incorrecto", salida);
+        Assert.Contains(script.GetType().Name + ".audiosInstruccionesPreguntas", string.Join(",", Juego.Sonidos(salida)));
+        Assert.Equal(3, (int)script.intentos);
+        Assert.Contains("log !!!!", Juego.Hacer("wait 8"));
+    }
 }

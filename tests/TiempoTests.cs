@@ -116,20 +116,4 @@ public class TiempoTests
         }
         Assert.Superset(new System.Collections.Generic.HashSet<int> { 2, 3 }, vistos);
     }
-
-    [Fact]
-    public void DiasSemanaAndAntesDespuesReenteredMidQuestionAskAgain()
-    {
-        foreach (var esquina in new[] { 2, 1 })
-        {
-            var actividad = Juego.EntrarActividad(3, esquina);
-            Juego.HastaLaPregunta(actividad, "wait 4.1");
-            Juego.Hacer("click BackBtn", Juego.Desbloqueo);
-            var salida = Juego.Hacer($"click {Escenas.Esquinas[esquina]}");
-            Assert.DoesNotContain("Incorrecto", salida);
-            Assert.Contains("audiosInstruccionesPreguntas", string.Join(",", Juego.Sonidos(salida)));
-            Assert.Equal(3, (int)actividad.intentos);
-            Assert.Contains("log !!!!", Juego.Hacer("wait 8"));
-        }
-    }
 }

@@ -28,8 +28,6 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction<T0> call) => oyentes.Add(call);
 
-        public void RemoveListener(UnityAction<T0> call) => oyentes.RemoveAll(o => o == call);
-
         public void Invoke(T0 arg0)
         {
             foreach (var oyente in oyentes.ToArray()) oyente(arg0);

@@ -32,7 +32,6 @@ namespace UnityEngine
             transform = AddComponent<RectTransform>();
         }
 
-        public bool activeSelf => activo;
         public bool activeInHierarchy => activo && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
@@ -70,7 +69,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
@@ -92,8 +90,6 @@ namespace UnityEngine
                 Engine.Refresh(this);
             }
         }
-
-        public bool isActiveAndEnabled => vivo;
 
         /// <summary>Runs when the component becomes enabled on an active object, before OnEnable.</summary>
         internal virtual void AlHabilitar() { }
@@ -128,8 +124,6 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
         }
-
-        public override string ToString() => $"({x:0.###}, {y:0.###}, {z:0.###})";
     }
 
     public struct Vector2
@@ -165,9 +159,7 @@ namespace UnityEngine
 
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, name = texture.name };
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { name = texture.name };
     }
 
     [System.AttributeUsage(System.AttributeTargets.Field)]

@@ -22,16 +22,10 @@ namespace UnityEngine.UI
 
     public class Selectable : Behaviour
     {
-        Image imagen;
-
         public bool interactable = true;
 
-        /// <summary>The button's graphic: the Image beside it unless another was set.</summary>
-        public Image image
-        {
-            get => imagen ?? GetComponent<Image>();
-            set => imagen = value;
-        }
+        /// <summary>The button's graphic: the Image beside it.</summary>
+        public Image image => GetComponent<Image>();
 
         public void Select() => EventSystem.current.SetSelectedGameObject(gameObject);
     }
