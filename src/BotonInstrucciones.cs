@@ -500,6 +500,7 @@ public class BotonInstrucciones : MonoBehaviour
 
 
             case 15:
+                worldManager.desactivarBotones();
                 canalAudio.currentAudio.Stop();
 
                 // Random.Range with int bounds excludes the upper bound, so indiceIntro is 5 or 6

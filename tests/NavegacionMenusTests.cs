@@ -92,4 +92,18 @@ public class NavegacionMenusTests
         Assert.Equal(new[] { "WorldManager.AudiosIntroActividadesEspacio[0]" }, Juego.Sonidos(salida));
         Assert.False(worldManager.BotonSuperiorIzquierda.interactable);
     }
+
+    [Fact]
+    public void InstructionsOnTheStoryKeepTheCornersLockedUntilAfterTheTitle()
+    {
+        var actividad = Juego.EntrarActividad(2, 2);
+        var worldManager = Juego.Script<WorldManager>("WorldManager");
+        Juego.Largos(actividad.titulosCuentos, (System.Func<int, float>)(i => 5f));
+        Juego.Hacer("click InstruccionesBtn");
+        var instrucciones = Time.time;
+        Assert.Empty(Juego.Sonidos(Juego.Hacer("wait 0.5", "hover SuperiorIzquierda")));
+        Assert.Equal(Escenas.LargoClip, Juego.Cuando($"play _ActividadCuentos.titulosCuentos[{actividad.random1}]") - instrucciones, 1);
+        Assert.False(worldManager.BotonSuperiorIzquierda.interactable);
+        Assert.Equal(Escenas.LargoClip + 5 + 1, Juego.Cuando("log !!!!") - instrucciones, 1);
+    }
 }

@@ -44,10 +44,6 @@ public class PalabrasTests
         var desbloqueo = clic + Escenas.LargoClip + 5 + 1;
         Assert.Empty(Juego.Sonidos(Juego.Hacer($"wait {desbloqueo - 0.3f - Time.time}", "hover InferiorIzquierda")));
         Assert.NotEmpty(Juego.Sonidos(Juego.Hacer("wait 0.4", "hover InferiorIzquierda")));
-
-        Juego.Hacer("wait 3", "click InstruccionesBtn");
-        var instrucciones = Time.time;
-        Assert.Equal(Escenas.LargoClip + 5 + 1, Juego.Cuando("log !!!!") - instrucciones, 1);
     }
 
     [Fact]
