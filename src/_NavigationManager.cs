@@ -60,6 +60,7 @@ public class _NavigationManager : MonoBehaviour
                 botones[4].image.raycastTarget = false;
                 botones[5].image.raycastTarget = false;
                 botones[6].image.raycastTarget = false;
+                navegacionTeclado.enabled = false;
                 navegacionBarrido.enabled = true;
                 break;
             // Any value other than 1, 2 or 3 leaves the click and component states as they were.

@@ -48,6 +48,16 @@ public class ModosTests
     }
 
     [Fact]
+    public void ScanningEnteredFromKeyboardModeLeavesTheLetterKeysDead()
+    {
+        var navegacion = Juego.EntrarAlJuego().navigationManager;
+        Juego.Hacer("key Alpha7", "wait 0.03", "key Alpha9", "wait 0.1");
+        Assert.False(navegacion.navegacionTeclado.enabled);
+        Assert.Empty(Juego.Sonidos(Juego.Hacer("key F", "key J", "key V", "key N")));
+        Assert.Equal("SuperiorIzquierda", EventSystem.current.currentSelectedGameObject.name);
+    }
+
+    [Fact]
     public void KeyboardSelectsAndSpeaksACornerAndReturnPressesIt()
     {
         var worldManager = Juego.EntrarAlJuego();
