@@ -59,6 +59,7 @@ public class _ActividadAntesDespues : MonoBehaviour
         imagenInferiorIzquierda.enabled = false;
 
         Preguntando = false;
+        numeroActualizaciones = 0;
         getRandomNumbers();
         // Three wrong answers are allowed per question; a correct answer sets this to zero, and
         // each new exploration round restores it to three.

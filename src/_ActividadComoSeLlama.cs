@@ -93,6 +93,7 @@ public class _ActividadComoSeLlama : MonoBehaviour
         // getCategoria again while Preguntando is false.
         getCategoria();
         Preguntando = false;
+        numeroActualizaciones = 0;
         // The first round is drawn here, before the listeners exist, so it is not caused by a
         // click. It raises numeroActualizaciones to 1. CanalAudioHover.currentAudio must already
         // be set, because actualizarPantalla stops it first.

@@ -167,6 +167,7 @@ public class _ActividadDiasSemana : MonoBehaviour
         imagenInferiorIzquierda.enabled = false;
 
         Preguntando = false;
+        numeroActualizaciones = 0;
         // Must run after the image setup. It picks the picture set and immediately shows the first
         // exploration screen, using the current value of numeroActualizaciones.
         getRandomNumber();

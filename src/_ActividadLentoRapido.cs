@@ -77,6 +77,7 @@ public class _ActividadLentoRapido : MonoBehaviour
         // only leaves the random fields filled before the first round.
         getRandomNumbers();
         Preguntando = false;
+        numeroActualizaciones = 0;
         actualizarPantalla();
         // Listeners added here are removed in OnDisable with the same handler. Without that, each
         // re-enable would add another call per click.

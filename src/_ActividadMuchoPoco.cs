@@ -62,6 +62,7 @@ public class _ActividadMuchoPoco : MonoBehaviour
     void OnEnable() //Aqui se escuchan los eventos de click de los botones
     {
         Preguntando = false;
+        numeroActualizaciones = 0;
         getRandomNumbers();
         actualizarPantalla();
 

@@ -158,6 +158,7 @@ public class _ActividadQueRuidoHace : MonoBehaviour
         imagenInferiorIzquierda.enabled = false;
         getCategoria();
         Preguntando = false;
+        numeroActualizaciones = 0;
         actualizarPantalla();
         worldManager.BotonSuperiorIzquierda.onClick.AddListener(actualizarPantalla);
         worldManager.BotonSuperiorDerecha.onClick.AddListener(actualizarPantalla);

@@ -137,6 +137,7 @@ public class _ActividadesCategorias : MonoBehaviour
 
         getCategoria();
         Preguntando = false;
+        numeroActualizaciones = 0;
         // This first refresh runs before intentos is reset below.
         actualizarPantalla();
        

@@ -20,19 +20,24 @@ public class PreguntasTests
 
     [Theory]
     [InlineData(0, 2)] // MuchoPoco
+    [InlineData(2, 0)] // QueRuidoHace
+    [InlineData(2, 1)] // ComoSeLlama
     [InlineData(2, 3)] // Categorias
+    [InlineData(3, 0)] // LentoRapido
     [InlineData(3, 1)] // AntesDespues
     [InlineData(3, 2)] // DiasSemana
-    public void ActivityReenteredMidQuestionAsksAgainInsteadOfJudging(int mundo, int actividad)
+    public void ActivityReenteredMidQuestionStartsOverExploring(int mundo, int actividad)
     {
         var script = Juego.EntrarActividad(mundo, actividad);
         Juego.HastaLaPregunta(script);
         Juego.Hacer("click BackBtn", Juego.Desbloqueo);
         var salida = Juego.Hacer($"click {Escenas.Esquinas[actividad]}");
         Assert.DoesNotContain("log Preguntando true", salida);
-        Assert.DoesNotContain("Incorrecto", salida);
-        Assert.Contains(script.GetType().Name + ".audiosInstruccionesPreguntas", string.Join(",", Juego.Sonidos(salida)));
+        Assert.DoesNotContain("audiosInstruccionesPreguntas", salida);
+        Assert.False(script.Preguntando);
         Assert.Equal(3, (int)script.intentos);
-        Assert.Contains("log !!!!", Juego.Hacer("wait 8"));
+        salida = Juego.Hacer("wait 8", "click SuperiorIzquierda");
+        Assert.Contains("log Exploracion", salida);
+        Assert.False(script.Preguntando);
     }
 }
