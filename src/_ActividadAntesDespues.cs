@@ -727,7 +727,7 @@ public class _ActividadAntesDespues : MonoBehaviour
                 Preguntando = false;
                 numeroActualizaciones = 0;
                 tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla);
-                tareas.Nueva(audiosIncorrecto[UnityEngine.Random.Range(0,3)].clip.length+1f,worldManager.setBotonesActive);
+                tareas.Nueva(audiosIncorrecto[0].clip.length+1f,worldManager.setBotonesActive);
             }
 
 

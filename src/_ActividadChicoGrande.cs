@@ -350,11 +350,12 @@ public class _ActividadChicoGrande : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosCorrecto[Random.Range(0, 4)];
-            audiosCorrecto[Random.Range(0, 4)].Play();
+            int indiceCorrecto = Random.Range(0, 4);
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             intentos = 0;
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length + 1f, worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length, actualizarPantalla);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + 1f, worldManager.setBotonesActive);
             Debug.Log("Correcto");
         }
         // With intentos at 3, three wrong answers each get feedback and decrement the counter. A
@@ -363,10 +364,11 @@ public class _ActividadChicoGrande : MonoBehaviour
         {
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosIncorrecto[Random.Range(1, 3)];
-            audiosIncorrecto[Random.Range(1, 3)].Play();
+            int indiceIncorrecto = Random.Range(1, 3);
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos -= 1;
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + 1f, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length + 1f, worldManager.setBotonesActive);
         }
         else if (respuestaCorrecta != respuestaUsuario && intentos <= 0)
         {
@@ -379,7 +381,7 @@ public class _ActividadChicoGrande : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + 1f, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[0].clip.length + 1f, worldManager.setBotonesActive);
         }
 
     }

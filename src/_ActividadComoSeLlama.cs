@@ -700,14 +700,15 @@ public class _ActividadComoSeLlama : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosCorrecto[Random.Range(0, 4)];
-            audiosCorrecto[Random.Range(0, 4)].Play();
+            int indiceCorrecto = Random.Range(0, 4);
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             intentos = 0;
             // actualizarPantalla runs again once the praise clip has finished. Preguntando is
             // already false, so that call starts a new category round and does not check the
             // answer again.
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length, actualizarPantalla);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + 1, worldManager.setBotonesActive);
             Debug.Log("Correcto");
         }
 
@@ -719,10 +720,11 @@ public class _ActividadComoSeLlama : MonoBehaviour
 
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosIncorrecto[Random.Range(1, 3)];
-            audiosIncorrecto[Random.Range(1, 3)].Play();
+            int indiceIncorrecto = Random.Range(1, 3);
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos--;
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length + 1, worldManager.setBotonesActive);
 
         }
         else if (respuestaCorrecta != respuestaUsuario && intentos <= 0)
@@ -734,7 +736,7 @@ public class _ActividadComoSeLlama : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[0].clip.length + 1, worldManager.setBotonesActive);
         }
     }
 

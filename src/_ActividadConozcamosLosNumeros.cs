@@ -413,21 +413,23 @@ public class _ActividadConozcamosLosNumeros : MonoBehaviour
         {
             Preguntando = false;
             numeroActualizaciones = 0;
-            CanalAudioHover.currentAudio = audiosCorrecto[Random.Range(0, 4)];
-            audiosCorrecto[Random.Range(0, 4)].Play();
+            int indiceCorrecto = Random.Range(0, 4);
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             intentos = 0;
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length , actualizarPantalla);
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length , actualizarPantalla);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + 1, worldManager.setBotonesActive);
             Debug.Log("Correcto");
         }
         if (respuestaCorrecta != respuestaUsuario && intentos > 0)
         {
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosIncorrecto[Random.Range(1, 3)];
-            audiosIncorrecto[Random.Range(1, 3)].Play();
+            int indiceIncorrecto = Random.Range(1, 3);
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos -= 1;
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length + 1, worldManager.setBotonesActive);
         }
         else if(respuestaCorrecta != respuestaUsuario)
         {
@@ -438,7 +440,7 @@ public class _ActividadConozcamosLosNumeros : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length +1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[0].clip.length +1, worldManager.setBotonesActive);
         }
     }
 

@@ -922,13 +922,13 @@ public class _ActividadDiasSemana : MonoBehaviour
             // the exploration path and raise the count to 1.
             numeroActualizaciones = 0;
             CanalAudioHover.currentAudio.Stop();
-            // Each Random.Range(0, 4) call here is an independent draw. The clip stored, the clip
-            // played and the clips timing the two tasks can each be a different entry.
-            CanalAudioHover.currentAudio = audiosCorrecto[UnityEngine.Random.Range(0, 4)];
-            audiosCorrecto[UnityEngine.Random.Range(0, 4)].Play();
+            // One draw picks the praise clip that is stored, played and timed.
+            int indiceCorrecto = UnityEngine.Random.Range(0, 4);
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             intentos = 0;
-            tareas.Nueva(audiosCorrecto[UnityEngine.Random.Range(0, 4)].clip.length + 2, actualizarPantalla);
-            tareas.Nueva(audiosCorrecto[UnityEngine.Random.Range(0, 4)].clip.length + 2, worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + 2, actualizarPantalla);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + 2, worldManager.setBotonesActive);
             Debug.Log("Correcto");
         }
 
@@ -937,11 +937,11 @@ public class _ActividadDiasSemana : MonoBehaviour
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();
             // Range(1, 3) yields only 1 or 2, keeping index 0 for the last failure.
-            CanalAudioHover.currentAudio = audiosIncorrecto[UnityEngine.Random.Range(1, 3)];
-            audiosIncorrecto[UnityEngine.Random.Range(1, 3)].Play();
+            int indiceIncorrecto = UnityEngine.Random.Range(1, 3);
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos = intentos - 1;
-            // This timer draws from 0..2, so its wait can follow the final-failure clip's length.
-            tareas.Nueva(audiosIncorrecto[UnityEngine.Random.Range(0, 3)].clip.length + 2, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length + 2, worldManager.setBotonesActive);
         }
 
         else if(respuestaCuadrante != respuestaUsuario && intentos <= 0)
@@ -953,9 +953,9 @@ public class _ActividadDiasSemana : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             // The screen changes right when the failure clip ends, with no added margin, while the
-            // buttons wait 2 s longer on their own draw.
+            // buttons wait 2 s longer.
             tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosIncorrecto[UnityEngine.Random.Range(0, 3)].clip.length + 2, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[0].clip.length + 2, worldManager.setBotonesActive);
         }
     }
 

@@ -812,10 +812,8 @@ public class _ActividadMasChicoMasGrande : MonoBehaviour
                 getCategoria();
 
                 tareas.Nueva(audiosIncorrecto[0].clip.length, getRandomNumbers);
-                // The delay uses the length of a randomly picked incorrect clip, which is not
-                // necessarily the one that played. So the reactivation time can differ from the
-                // clip actually heard.
-                tareas.Nueva(audiosIncorrecto[Random.Range(0,4)].clip.length + 1f, worldManager.setBotonesActive);
+                // The buttons come back one second after the failure clip.
+                tareas.Nueva(audiosIncorrecto[0].clip.length + 1f, worldManager.setBotonesActive);
             }
         }
 

@@ -804,13 +804,14 @@ public class _ActividadQueRuidoHace : MonoBehaviour
             numeroActualizaciones = 0;
             CanalAudioHover.currentAudio.Stop();
             // Random.Range(0, 4) returns 0 to 3, so audiosCorrecto needs at least four entries.
-            CanalAudioHover.currentAudio = audiosCorrecto[UnityEngine.Random.Range(0, 4)];
-            audiosCorrecto[UnityEngine.Random.Range(0, 4)].Play();
+            int indiceCorrecto = UnityEngine.Random.Range(0, 4);
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             intentos = 0;
-            tareas.Nueva(audiosCorrecto[UnityEngine.Random.Range(0, 4)].clip.length, actualizarPantalla); ;
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length, actualizarPantalla); ;
             // Buttons come back one second after the clip length. The refresh is queued at the
             // clip length, so it is queued to fire first.
-            tareas.Nueva(audiosCorrecto[UnityEngine.Random.Range(0, 4)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + 1, worldManager.setBotonesActive);
             Debug.Log("Correcto");
         }
         // A wrong answer with tries left plays feedback from indices 1 or 2 only, because the
@@ -820,10 +821,11 @@ public class _ActividadQueRuidoHace : MonoBehaviour
         {
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosIncorrecto[UnityEngine.Random.Range(1, 3)];
-            audiosIncorrecto[UnityEngine.Random.Range(1, 3)].Play();
+            int indiceIncorrecto = UnityEngine.Random.Range(1, 3);
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos--;
-            tareas.Nueva(audiosIncorrecto[UnityEngine.Random.Range(0, 3)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length + 1, worldManager.setBotonesActive);
         }
         // Out of tries: the failure clip plays and the question ends.
         else if(respuestaCorrecta != respuestaUsuario && intentos <= 0)
@@ -837,7 +839,7 @@ public class _ActividadQueRuidoHace : MonoBehaviour
             // repeating the same question.
             numeroActualizaciones = 0;
             tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla); ;
-            tareas.Nueva(audiosIncorrecto[UnityEngine.Random.Range(0, 3)].clip.length + 1, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[0].clip.length + 1, worldManager.setBotonesActive);
         }
     }
 

@@ -1117,13 +1117,14 @@ public class _ActividadesCategorias : MonoBehaviour
 
             CanalAudioHover.currentAudio.Stop();
             // Random.Range(0, 4) gives 0 to 3, so audiosCorrecto must hold at least four clips.
-            CanalAudioHover.currentAudio = audiosCorrecto[Random.Range(0, 4)];
-            audiosCorrecto[Random.Range(0, 4)].Play();
+            int indiceCorrecto = Random.Range(0, 4);
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             // Setting intentos to 0 does not reach the wrong-answer branches below, since each of
             // them also requires a mismatch.
             intentos = 0;
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosCorrecto[Random.Range(0, 4)].clip.length + tiempoEspera, worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length, actualizarPantalla);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length + tiempoEspera, worldManager.setBotonesActive);
             Debug.Log("Correcto");
         }
         // Wrong answer with attempts left: the question stays open and only the counter drops.
@@ -1131,13 +1132,13 @@ public class _ActividadesCategorias : MonoBehaviour
         {
             Debug.Log("Incorrecto");
             CanalAudioHover.currentAudio.Stop();
-            // Random.Range(1, 3) gives 1 or 2, and the delay below uses 0 to 2, so
-            // audiosIncorrecto needs at least three clips. Clip 0 is also the one used when
-            // attempts run out.
-            CanalAudioHover.currentAudio = audiosIncorrecto[Random.Range(1, 3)];
-            audiosIncorrecto[Random.Range(1, 3)].Play();
+            // Random.Range(1, 3) gives 1 or 2, so audiosIncorrecto needs at least three clips.
+            // Clip 0 is the one used when attempts run out.
+            int indiceIncorrecto = Random.Range(1, 3);
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos--;
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + tiempoEspera, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length + tiempoEspera, worldManager.setBotonesActive);
         }
         else if (respuestaCorrecta != respuestaUsuario && intentos <= 0)
         {
@@ -1151,7 +1152,7 @@ public class _ActividadesCategorias : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             tareas.Nueva(audiosIncorrecto[0].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosIncorrecto[Random.Range(0, 3)].clip.length + tiempoEspera, worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[0].clip.length + tiempoEspera, worldManager.setBotonesActive);
            
         }
     }

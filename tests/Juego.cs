@@ -52,23 +52,38 @@ static class Juego
     }
 
     /// <summary>A wrong answer costs a try with a retry clip; a right one praises and goes back to
-    /// exploring.</summary>
+    /// exploring. Each feedback clip is the one the channel
+    /// tracks, and what follows it is timed from that clip.</summary>
     public static void ResponderMalYBien(dynamic actividad)
     {
+        Largos(actividad.audiosIncorrecto, (System.Func<int, float>)(i => 1 + 3 * i));
+        Largos(actividad.audiosCorrecto, (System.Func<int, float>)(i => 1 + 3 * i));
         int intentos = actividad.intentos;
         var salida = Responder(actividad, false);
+        var clic = Time.time;
         Assert.Contains("log Incorrecto", salida);
-        Assert.Contains("audiosIncorrecto[", string.Join(",", Sonidos(salida)));
+        var largo = ClipSeguido(salida, "audiosIncorrecto");
         Assert.Equal(intentos - 1, (int)actividad.intentos);
         Assert.True(actividad.Preguntando);
+        Assert.InRange(Cuando("log !!!!") - clic, largo, largo + 2.1f);
 
-        Hacer("wait 5");
         salida = Responder(actividad, true);
+        clic = Time.time;
         Assert.Contains("log Correcto", salida);
-        Assert.Contains("audiosCorrecto[", string.Join(",", Sonidos(salida)));
+        largo = ClipSeguido(salida, "audiosCorrecto");
         Assert.False(actividad.Preguntando);
-        Assert.Contains("log Exploracion", Hacer("wait 4"));
+        Assert.InRange(Cuando("log Exploracion") - clic, largo, largo + 2.1f);
         SinErrores(salida);
+    }
+
+    /// <summary>Checks that the hover channel tracks the clip of the array that started last, and
+    /// returns its length.</summary>
+    public static float ClipSeguido(string salida, string arreglo)
+    {
+        var audio = Script<AudioLogic>("CanalAudio").currentAudio;
+        Assert.Equal(Sonidos(salida).Last(s => s.Contains(arreglo + "[")), audio.clip.name);
+        Assert.True(audio.isPlaying);
+        return audio.clip.length;
     }
 
     /// <summary>Gives every clip of the array the length chosen for its index.</summary>

@@ -56,12 +56,20 @@ public class TiempoTests
         string correcta = Escenas.Esquinas[actividad.respuestaCuadrante];
         Assert.Contains($"{correcta}=_ActividadDiasSemana.imagenesDias[{actividad.respuestaCorrecta}]", Juego.Hacer("state"));
 
+        Juego.Largos(actividad.audiosIncorrecto, (Func<int, float>)(i => 1 + 3 * i));
+        Juego.Largos(actividad.audiosCorrecto, (Func<int, float>)(i => 1 + 3 * i));
         string otra = Escenas.Esquinas[(actividad.respuestaCuadrante + 1) % 4];
-        Assert.Contains("log Incorrecto", Juego.Hacer($"hover {otra}", $"click {otra}"));
+        var salida = Juego.Hacer($"hover {otra}", $"click {otra}");
+        var clic = Time.time;
+        Assert.Contains("log Incorrecto", salida);
         Assert.Equal(2, (int)actividad.intentos);
-        var salida = Juego.Hacer("wait 5", $"hover {correcta}", $"click {correcta}");
+        Assert.Equal(Juego.ClipSeguido(salida, "audiosIncorrecto") + 2, Juego.Cuando("log !!!!") - clic, 1);
+
+        salida = Juego.Hacer($"hover {correcta}", $"click {correcta}");
+        clic = Time.time;
         Assert.Contains("log Correcto", salida);
         Assert.False(actividad.Preguntando);
+        Assert.Equal(Juego.ClipSeguido(salida, "audiosCorrecto") + 2, Juego.Cuando("log Exploracion") - clic, 1);
     }
 
     /// <summary>Hovers a corner and follows its melody: no note starts before the one before it
