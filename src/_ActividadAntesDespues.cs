@@ -678,6 +678,7 @@ public class _ActividadAntesDespues : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
 
         // A correct answer returns to exploration with the count reset to zero. Screen refresh

@@ -342,6 +342,7 @@ public class _ActividadChicoGrande : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         if (respuestaCorrecta == respuestaUsuario)
         {

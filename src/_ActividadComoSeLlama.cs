@@ -691,6 +691,7 @@ public class _ActividadComoSeLlama : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         // On a correct answer the question closes and the counter goes to 0, so the round
         // scheduled after the praise clip is exploration round 1 of a new cycle. audiosCorrecto

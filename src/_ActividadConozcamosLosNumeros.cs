@@ -408,6 +408,7 @@ public class _ActividadConozcamosLosNumeros : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         if (respuestaCorrecta == respuestaUsuario)
         {

@@ -912,6 +912,7 @@ public class _ActividadDiasSemana : MonoBehaviour
     public void checkCorrecta() // Verificar si la respuesta es correcta o no
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         // Drops every pending scheduled task, so earlier re-enable timers cannot fire in the
         // middle of the feedback.
         tareas.listaTareas.Clear();

@@ -92,6 +92,7 @@ public class _ActividadDoReMi : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
 
         // Clearing the pending tasks first cancels any note or prompt still scheduled. A click in
         // the middle of a melody therefore stops the chain instead of letting a later note

@@ -352,6 +352,7 @@ public class _ActividadLentoRapido : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         if (respuestaCorrecta == respuestaUsuario)
         {

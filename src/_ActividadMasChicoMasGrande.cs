@@ -754,8 +754,10 @@ public class _ActividadMasChicoMasGrande : MonoBehaviour
         /// </summary>
         public void checkCorrecta()
         {
-            // Turns off hover first, so respuestaUsuario cannot change while feedback plays.
+            // Turns off hover first, so respuestaUsuario cannot change while feedback plays, and
+            // locks the buttons, so a click during the feedback is not judged again.
             desactivarBotones();
+            worldManager.desactivarBotones();
 
             // Drops every pending scheduled task, such as a button reactivation from the prompt.
             // Only the tasks scheduled below will then run.

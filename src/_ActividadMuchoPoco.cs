@@ -389,6 +389,7 @@ public class _ActividadMuchoPoco : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
 
         if(respuestaCorrecta == respuestaUsuario)

@@ -192,6 +192,7 @@ public class _ActividadPerseguir1 : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         if (random1 == respuestaUsuario)
         {

@@ -214,6 +214,7 @@ public class _ActividadPerseguir2 : MonoBehaviour
         // Clearing pending tasks first stops an earlier scheduled setBotonesActive or question
         // from firing over this answer's feedback.
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
 
             if (respuestaCorrecta == respuestaUsuario)

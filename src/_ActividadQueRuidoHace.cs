@@ -794,6 +794,7 @@ public class _ActividadQueRuidoHace : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         // A correct answer ends the question. Preguntando and the counter go back to exploration,
         // so the refresh queued after the praise clip starts a new exploration round in a fresh

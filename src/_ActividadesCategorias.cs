@@ -1105,6 +1105,7 @@ public class _ActividadesCategorias : MonoBehaviour
     public void checkCorrecta()
     {
         desactivarBotones();
+        worldManager.desactivarBotones();
         tareas.listaTareas.Clear();
         // Equality means the tapped quadrant held the odd item, because all four indices are
         // distinct.

@@ -51,8 +51,8 @@ static class Juego
         return Hacer($"hover {Escenas.Esquinas[esquina]}", $"click {Escenas.Esquinas[esquina]}");
     }
 
-    /// <summary>A wrong answer costs a try with a retry clip; a right one praises and goes back to
-    /// exploring. Each feedback clip is the one the channel
+    /// <summary>A wrong answer costs a try with a retry clip, and a click during it is not judged;
+    /// a right one praises and goes back to exploring. Each feedback clip is the one the channel
     /// tracks, and what follows it is timed from that clip.</summary>
     public static void ResponderMalYBien(dynamic actividad)
     {
@@ -65,6 +65,8 @@ static class Juego
         var largo = ClipSeguido(salida, "audiosIncorrecto");
         Assert.Equal(intentos - 1, (int)actividad.intentos);
         Assert.True(actividad.Preguntando);
+        Assert.DoesNotContain("Incorrecto", Responder(actividad, false));
+        Assert.Equal(intentos - 1, (int)actividad.intentos);
         Assert.InRange(Cuando("log !!!!") - clic, largo, largo + 2.1f);
 
         salida = Responder(actividad, true);

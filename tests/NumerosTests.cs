@@ -12,6 +12,8 @@ public class NumerosTests
         salida = Juego.Responder(actividad, false);
         Assert.Contains("log Incorrecto", salida);
         Assert.Equal(2, (int)actividad.intentos);
+        Assert.DoesNotContain("Incorrecto", Juego.Responder(actividad, false));
+        Assert.Equal(2, (int)actividad.intentos);
 
         Juego.Hacer("wait 5");
         salida = Juego.Responder(actividad, true);

@@ -20,7 +20,7 @@ public class PalabrasTests
             Assert.Equal(intento - 1, (int)actividad.intentos);
             Assert.Single(Juego.Sonidos(salida), s => s.Contains("audiosIncorrecto["));
             Assert.Single(tareas.listaTareas);
-            Juego.Hacer("wait 5");
+            Juego.Hacer("wait 9");
         }
         salida = Juego.Responder(actividad, false);
         Assert.Equal(new[] { "_ActividadQueRuidoHace.audiosIncorrecto[0]" }, Juego.Sonidos(salida).Where(s => s.Contains("audiosIncorrecto[")));
