@@ -106,6 +106,7 @@ public static class Escenas
         zona.transform.position = new Vector3(0, 300, 0);
         porNombre["zonaVertical"] = zona.transform;
         var zonaAyuda = Script<ZonaAyuda>(zona);
+        zonaAyuda.velTransform = 600; // how far the help text scrolls, set in the inspector
         scrollbar.GetComponent<Scrollbar>().onValueChanged.AddListener(valor => zonaAyuda.changePos());
 
         foreach (var actividad in CamposActividad())

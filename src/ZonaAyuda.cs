@@ -6,11 +6,12 @@ public class ZonaAyuda : MonoBehaviour
     public RectTransform zonaVertical;
     public Scrollbar scrollbarVert;
     public int velTransform;
+    float posicionInicial;
   
     // Start is called before the first frame update
     void Start()
     {
-
+        posicionInicial = zonaVertical.position.y;
     }
 
     // Update is called once per frame
@@ -21,8 +22,8 @@ public class ZonaAyuda : MonoBehaviour
 
     public void changePos()
     {
-        // The y position is scaled by the scrollbar value, 0 to 1, and the frame time, so the same
-        // value gives a different y at a different frame rate.
-        zonaVertical.position = new Vector3(zonaVertical.transform.position.x, zonaVertical.transform.position.y * scrollbarVert.value * Time.deltaTime, zonaVertical.transform.position.z);
+        // The y position follows the scrollbar value, 0 to 1: the zone moves up to velTransform
+        // units from where it started.
+        zonaVertical.position = new Vector3(zonaVertical.transform.position.x, posicionInicial + scrollbarVert.value * velTransform, zonaVertical.transform.position.z);
     }
 }

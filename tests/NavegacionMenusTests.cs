@@ -70,8 +70,11 @@ public class NavegacionMenusTests
         Assert.False(canal.currentAudio.isPlaying);
 
         var zona = GameObject.Find("ZonaAyuda").transform;
+        var recorrido = Juego.Script<ZonaAyuda>("ZonaAyuda").velTransform;
         Juego.Hacer("scroll Scrollbar 0.5");
-        Assert.Equal(300 * 0.5f * Time.deltaTime, zona.position.y, 3);
+        Assert.Equal(300 + 0.5f * recorrido, zona.position.y, 3);
+        Juego.Hacer("scroll Scrollbar 0");
+        Assert.Equal(300, zona.position.y, 3);
 
         Juego.Hacer("click CerrarBtn");
         Assert.Null(GameObject.Find("MenuAyuda"));
