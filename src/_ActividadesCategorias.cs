@@ -31,6 +31,9 @@ public class _ActividadesCategorias : MonoBehaviour
     /// </summary>
     public int categoriaPregunta;
 
+    // Pictures in each category, 0 to 6: the bounds getRandomNumbers draws from.
+    int[] tamanoCategorias = { 12, 6, 5, 8, 5, 12, 8 };
+
     public List<int> ListaObjetos;
 
     public bool Preguntando;
@@ -736,10 +739,10 @@ public class _ActividadesCategorias : MonoBehaviour
         // value per category, matching the indices of audiosInstruccionesPreguntas.
         categoriaPregunta = Random.Range(0, 7);
 
-        // Redraws until the question category differs from the displayed one, so the odd picture
-        // always comes from a different category. With seven categories each retry has a 6 in 7
-        // chance to succeed.
-        while (categoriaPregunta == Categoria)
+        // Redraws until the question category differs from the displayed one and holds a picture
+        // at each of the four indices, so the odd picture always comes from a different category
+        // and exists in it. Categories 0 and 5 hold twelve pictures, so one of them always fits.
+        while (categoriaPregunta == Categoria || Mathf.Max(random1, random2, random3, random4) >= tamanoCategorias[categoriaPregunta])
         {
             categoriaPregunta = Random.Range(0, 7);
         }
@@ -757,8 +760,7 @@ public class _ActividadesCategorias : MonoBehaviour
                 // that can never equal this value.
                 respuestaCorrecta = random1;
                 // Overwrites only this one quadrant with the picture at the same index from the
-                // question category's array. That array must therefore hold at least as many
-                // entries as the index range of Categoria.
+                // question category's array, which the loop above made sure holds that index.
                 changeImgPreguntaSupIzq();
                 // The spoken name of the odd item is scheduled after a delay equal to the
                 // instruction clip's length, so it follows the instruction instead of cutting it

@@ -64,4 +64,27 @@ public class PalabrasTests
         Juego.Hacer("wait 4");
         Juego.ResponderMalYBien(actividad);
     }
+
+    [Fact]
+    public void CategoriasOddPictureIsOneTheQuestionCategoryHolds()
+    {
+        var actividad = Juego.EntrarActividad(2, 3, 8);
+        // The scene's arrays hold each category's own pictures, names and sounds.
+        string[] categorias = { "AnimalesDomesticos", "AnimalesSalvajes", "Bano", "Cocina", "Herramientas", "Instrumentos", "Transporte" };
+        int[] tamanos = { 12, 6, 5, 8, 5, 12, 8 };
+        foreach (var campo in typeof(_ActividadesCategorias).GetFields())
+            for (int c = 0; c < categorias.Length; c++)
+                if (campo.Name.EndsWith(categorias[c]) && campo.GetValue(actividad) is System.Array todos)
+                {
+                    var propios = System.Array.CreateInstance(todos.GetType().GetElementType(), tamanos[c]);
+                    System.Array.Copy(todos, propios, tamanos[c]);
+                    campo.SetValue(actividad, propios);
+                }
+
+        var salida = "";
+        for (int i = 0; i < 12 && !actividad.Preguntando; i++) salida += Juego.Hacer("click SuperiorIzquierda", "wait 6");
+        salida += Juego.Hacer("wait 8");
+        Juego.SinErrores(salida);
+        Assert.Contains($"{Escenas.Esquinas[actividad.randomCuadrante]}=_ActividadesCategorias.imagenes{categorias[actividad.categoriaPregunta]}[{actividad.respuestaCorrecta}]", Juego.Hacer("state"));
+    }
 }

@@ -220,6 +220,11 @@ namespace UnityEngine
         public static int Range(int min, int max) => max <= min ? min : generador.Next(min, max);
     }
 
+    public static class Mathf
+    {
+        public static int Max(params int[] values) => values.Max();
+    }
+
     public static class Debug
     {
         public static void Log(object message) => Engine.Output.WriteLine($"log {message}");
