@@ -315,12 +315,12 @@ public class _ActividadMuchoPoco : MonoBehaviour
 
             // The integer overload of Random.Range excludes its maximum, so (6, 11) gives 6-10 and
             // (0, 5) gives 0-4.
-            respuestaCorrecta = (int)Random.Range(6, 11); //la respuesta debe de ser de 6-10
+            respuestaCorrecta = Random.Range(6, 11); //la respuesta debe de ser de 6-10
             
 
             // Overwrites one slot. If the answer equals an unchanged slot, that picture shows
             // twice.
-            ListaObjetos [(int)Random.Range(0, ListaObjetos.Count)] = respuestaCorrecta;
+            ListaObjetos [Random.Range(0, ListaObjetos.Count)] = respuestaCorrecta;
         }
 
         if (randomsuma >= 30)
@@ -329,10 +329,10 @@ public class _ActividadMuchoPoco : MonoBehaviour
             CanalAudioHover.currentAudio = audiosInstruccionesPreguntas[PreguntaRuidos];
             audiosInstruccionesPreguntas[PreguntaRuidos].Play();
 
-            respuestaCorrecta = (int)Random.Range(0, 5); //la respuesta debe de ser de 0-4
+            respuestaCorrecta = Random.Range(0, 5); //la respuesta debe de ser de 0-4
             
 
-            ListaObjetos [(int)Random.Range(0, ListaObjetos.Count)] = respuestaCorrecta;
+            ListaObjetos [Random.Range(0, ListaObjetos.Count)] = respuestaCorrecta;
         }
 
 
