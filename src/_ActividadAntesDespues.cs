@@ -689,15 +689,15 @@ public class _ActividadAntesDespues : MonoBehaviour
             Preguntando = false;
             numeroActualizaciones = 0;
             // The upper bound is exclusive, so audiosCorrecto needs four entries (indices 0 to 3).
-            int audioCorrecto = UnityEngine.Random.Range(0,4);
+            int indiceCorrecto = UnityEngine.Random.Range(0,4);
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosCorrecto[audioCorrecto];
-            audiosCorrecto[audioCorrecto].Play();
+            CanalAudioHover.currentAudio = audiosCorrecto[indiceCorrecto];
+            audiosCorrecto[indiceCorrecto].Play();
             // Setting intentos to zero keeps the wrong-answer branch below from also running;
             // actualizarPantalla restores it to three later.
             intentos=0;
-            tareas.Nueva(audiosCorrecto[audioCorrecto].clip.length, actualizarPantalla);
-            tareas.Nueva(audiosCorrecto[audioCorrecto].clip.length+1f,worldManager.setBotonesActive);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length, actualizarPantalla);
+            tareas.Nueva(audiosCorrecto[indiceCorrecto].clip.length+1f,worldManager.setBotonesActive);
             Debug.Log("Correcto");
             
         }
@@ -709,12 +709,12 @@ public class _ActividadAntesDespues : MonoBehaviour
             Debug.Log("Incorrecto");
             // The range is 1 to 2; index 0 of audiosIncorrecto is kept for the final failed
             // attempt.
-            int audioIncorrecto = UnityEngine.Random.Range(1,3);
+            int indiceIncorrecto = UnityEngine.Random.Range(1,3);
             CanalAudioHover.currentAudio.Stop();
-            CanalAudioHover.currentAudio = audiosIncorrecto[audioIncorrecto];
-            audiosIncorrecto[audioIncorrecto].Play();
+            CanalAudioHover.currentAudio = audiosIncorrecto[indiceIncorrecto];
+            audiosIncorrecto[indiceIncorrecto].Play();
             intentos--;
-            tareas.Nueva(audiosIncorrecto[audioIncorrecto].clip.length+1f,worldManager.setBotonesActive);
+            tareas.Nueva(audiosIncorrecto[indiceIncorrecto].clip.length+1f,worldManager.setBotonesActive);
             return;
         }
             // With no tries left, the activity goes back to exploration the same way as after a
