@@ -158,7 +158,7 @@ public class BackBtn : MonoBehaviour
                 // Runs after setBotonesActive so that the RawImages are shown and the button
                 // sprites are blanked, with the level's pictures showing through the RawImage
                 // textures.
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -178,7 +178,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -198,7 +198,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -218,7 +218,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -238,7 +238,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -258,7 +258,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -278,7 +278,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -298,7 +298,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -318,7 +318,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -338,7 +338,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -358,7 +358,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -378,7 +378,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -398,7 +398,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -418,7 +418,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -438,7 +438,7 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
 
@@ -458,18 +458,18 @@ public class BackBtn : MonoBehaviour
 
                 WorldManagerScript.PlayAudioIntro();
                 WorldManagerScript.setBotonesActive();
-                desactivarBotones();
+                mostrarImagenesMenu();
 
                 break;
         }
     }
 
     /// <summary>
-    /// Despite the name, this enables the four RawImages and clears the sprites on the buttons'
-    /// Image components, so that only the textures set in RestarPantalla are seen. It is used only
-    /// when returning to a world menu, not to the world list.
+    /// Enables the four RawImages and clears the sprites on the buttons' Image components, so that
+    /// only the textures set in RestarPantalla are seen. It is used only when returning to a world
+    /// menu, not to the world list.
     /// </summary>
-    private void desactivarBotones()
+    private void mostrarImagenesMenu()
     {
         imagenSuperiorIzquierda.enabled = true;
         imagenSuperiorDerecha.enabled = true;
