@@ -135,62 +135,57 @@ public class NavegacionBarrido : MonoBehaviour
     /// </summary>
     void selectCuadrante()
     {
-        setcuadrante(cuadranteActual);
-
-        void setcuadrante(float cuadrante)
+        // cuadranteActual is a float, so only exact whole values reach a case.
+        switch (cuadranteActual)
         {
-            // cuadranteActual is a float, so only exact whole values reach a case.
-            switch (cuadrante)
-            {
-                case 1:
+            case 1:
+                BtnSupIzq.Select();
+                playAudioHoverSuperiorIzquierda();
+                break;
+
+            case 2:
+                BtnSupDer.Select();
+                playAudioHoverSuperiorDerecha();
+                break;
+
+            case 3:
+                BtnInfIzq.Select();
+                playAudioHoverInferiorIzquierda();
+                break;
+
+            case 4:
+                BtnInfDer.Select();
+                playAudioHoverInferiorDerecha();
+                break;
+
+            case 5:
+                BtnAyuda.Select();
+                worldManager.HoverMenu[0].Play();
+
+                break;
+
+            case 6:
+                BtnInstruccion.Select();
+                worldManager.HoverMenu[1].Play();
+                break;
+
+            case 7:
+
+                // On screen 0 the back button is hidden, so the top-left quadrant takes its
+                // turn. The next step wraps 7 to 1, so top-left is then highlighted twice in a
+                // row.
+                if (btnAtrasActive == true)
+                {
+                    BtnAtras.Select();
+                    worldManager.HoverMenu[2].Play();
+                }
+
+                if (btnAtrasActive == false)
+                {
                     BtnSupIzq.Select();
                     playAudioHoverSuperiorIzquierda();
-                    break;
-
-                case 2:
-                    BtnSupDer.Select();
-                    playAudioHoverSuperiorDerecha();
-                    break;
-
-                case 3:
-                    BtnInfIzq.Select();
-                    playAudioHoverInferiorIzquierda();
-                    break;
-
-                case 4:
-                    BtnInfDer.Select();
-                    playAudioHoverInferiorDerecha();
-                    break;
-
-                case 5:
-                    BtnAyuda.Select();
-                    worldManager.HoverMenu[0].Play();
-
-                    break;
-
-                case 6:
-                    BtnInstruccion.Select();
-                    worldManager.HoverMenu[1].Play();
-                    break;
-
-                case 7:
-
-                    // On screen 0 the back button is hidden, so the top-left quadrant takes its
-                    // turn. The next step wraps 7 to 1, so top-left is then highlighted twice in a
-                    // row.
-                    if (btnAtrasActive == true)
-                    {
-                        BtnAtras.Select();
-                        worldManager.HoverMenu[2].Play();
-                    }
-
-                    if (btnAtrasActive == false)
-                    {
-                        BtnSupIzq.Select();
-                        playAudioHoverSuperiorIzquierda();
-                    }
-                    break;
-            }
+                }
+                break;
         }
     }
 
